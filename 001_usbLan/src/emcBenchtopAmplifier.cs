@@ -5,7 +5,9 @@
  * call and, in a few getters, in how NUL padding is trimmed. Setters return the device's raw
  * reply. Getters that convert a reply parse it with the invariant culture, so '.' is always the
  * decimal point, and they throw from Convert when it does not parse, for example an empty reply
- * after a timeout. The port or socket must already be open through commonModule.
+ * after a timeout. A reply that is a device error code (E1 to E5) is not converted: the getter
+ * returns its default value and getErrorOccur reports it. The port or socket must already be open
+ * through commonModule.
  */
 using System;
 using System.IO.Ports;
@@ -15,10 +17,25 @@ using System.Globalization;
 namespace usbLan
 {
     /// <summary>
-    /// Stateless: every method is static and uses only the link passed in.
+    /// Every method is static and uses only the link passed in; the one state kept is whether the
+    /// last converting getter's reply was a device error code, read by getErrorOccur and getErrorCode.
     /// </summary>
     public class emcBenchtopAmplifier
     {
+        static bool errorOccur = false;
+        static string errorCode = "";
+        public static bool getErrorOccur() { return errorOccur; }
+        public static string getErrorCode() { return errorCode; }
+        /// <summary>
+        /// Records whether the reply, trimmed of its NUL padding, is one of the codes E1 to E5.
+        /// </summary>
+        static bool errorReply(string devStr)
+        {
+            string code = devStr.TrimEnd('\0');
+            errorOccur = code.Length == 2 && code[0] == 'E' && code[1] >= '1' && code[1] <= '5';
+            errorCode = errorOccur ? code : "";
+            return errorOccur;
+        }
         /// <summary>
         /// ÉèÖÃÊä³ö½ÓÍ·Öµ
         /// </summary>
@@ -167,6 +184,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetOutputStatus?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr); ;
+            if (errorReply(devStr)) return false;
             // The NUL tail of the serial buffer is trimmed before parsing. Only a reply that
             // parses to 1 gives true, so 0 or any other number gives false, and non-numeric text
             // throws FormatException.
@@ -182,6 +200,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetOutputStatus?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return false;
             // sendOrderTCP has already stripped each buffer's NUL tail, so the trim here matters
             // only if the reply itself ends in NUL. The same rule applies: only 1 means true.
             bool status = Convert.ToInt32(devStr.TrimEnd('\0')) == 1;
@@ -196,6 +215,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetFreq?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) return 0;
             // The whole reply is parsed as one invariant-culture decimal: "1234.500" gives
             // 1234.500m, while an empty reply after a timeout throws FormatException.
             decimal frequency = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
@@ -210,6 +230,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetFreq?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return 0;
             // Parsed the same way as the USB form; a reply using ',' as decimal separator would
             // not be read as a fraction, because the invariant culture expects '.'.
             decimal frequency = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
@@ -224,6 +245,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetATT?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) return 0;
             // One invariant-culture decimal: a reply of "12.5" gives 12.5m.
             decimal attenuation = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return attenuation;
@@ -237,6 +259,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetATT?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return 0;
             // Same parse as the USB form; no trimming is done here beyond what sendOrderTCP did.
             decimal attenuation = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return attenuation;
@@ -276,6 +299,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetOutPower?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) return 0;
             // Parsed as one invariant-culture decimal, so "30.0" gives 30.0m.
             decimal outputPower = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return outputPower;
@@ -289,6 +313,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetOutPower?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return 0;
             // Same parse as the USB form; a timeout's empty reply throws FormatException.
             decimal outputPower = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return outputPower;
@@ -303,6 +328,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAlcStatus?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) { alcPower = 0; return false; }
             // The reply is read as "flag,power": "1,23.5" gives true with alcPower 23.5. A reply
             // without a comma makes strs[1] throw IndexOutOfRangeException.
             string[] strs = devStr.Split(',');
@@ -322,6 +348,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAlcStatus?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) { alcPower = 0; return false; }
             // Same "flag,power" layout as the USB form, split on the first and only expected
             // comma.
             string[] strs = devStr.Split(',');
@@ -363,6 +390,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetTemp?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) return 0;
             // One invariant-culture decimal: "35.2" gives 35.2m.
             decimal temperature = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return temperature;
@@ -376,6 +404,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetTemp?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return 0;
             // Same parse as the USB form.
             decimal temperature = Convert.ToDecimal(devStr, CultureInfo.InvariantCulture);
             return temperature;
@@ -392,6 +421,7 @@ namespace usbLan
             // gives {80.000m, 1000.000m}, with the first number in element 0. A reply with no '-'
             // throws IndexOutOfRangeException.
             string devStr = Global1.sendOrderUSB(usbPort, sendStr).TrimEnd('\0');
+            if (errorReply(devStr)) return new decimal[2];
             string[] strs = devStr.Split('-');
             decimal[] frequency = new decimal[2];
             frequency[0] = Convert.ToDecimal(strs[0], CultureInfo.InvariantCulture);
@@ -407,6 +437,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetFreqRange?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return new decimal[2];
             // sendOrderTCP has already removed the NUL tail, so the reply is split on '-' as
             // received, with the same element order as the USB form.
             string[] strs = devStr.Split('-');
@@ -424,6 +455,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAttRange?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) return new decimal[2];
             // Split on '-' into two numbers: "0.0-31.5" gives {0.0m, 31.5m}. Elements 0 and 1
             // follow the order in the reply.
             string[] strs = devStr.Split('-');
@@ -441,6 +473,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAttRange?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) return new decimal[2];
             // Same two-field split as the USB form.
             string[] strs = devStr.Split('-');
             decimal[] attenuation = new decimal[2];
@@ -616,6 +649,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAGC?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            if (errorReply(devStr)) { AgcValue = 0; CuGain = 0; return false; }
             devStr = devStr.Trim('\0'); //È¥³ýÂÛÓï
             // The trimmed reply is read as three comma fields, "flag,value,gain". For example,
             // "1,10.0,35.2" gives true, AgcValue 10.0 and CuGain 35.2. Fewer than three fields
@@ -637,6 +671,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAGC?;";
             string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            if (errorReply(devStr)) { AgcValue = 0; CuGain = 0; return false; }
             devStr = devStr.Trim('\0'); //È¥³ýÂÛÓï
             // Same three-field layout and parsing as the USB form; the trim matters only if the
             // reply text itself carries NUL at either end.
@@ -645,6 +680,84 @@ namespace usbLan
             AgcValue = Convert.ToDecimal(strs[1], CultureInfo.InvariantCulture);
             CuGain = Convert.ToDecimal(strs[2], CultureInfo.InvariantCulture);
             return status;
+        }
+        /// <summary>
+        /// Sets the frequency sweep: start, step and stop in GHz (F3), delay (F0) and level in dBm (F1).
+        /// </summary>
+        public static string SetSweepUSB(SerialPort usbPort, decimal start, decimal step, decimal stop, decimal delay, decimal level)
+        {
+            string sendStr = "EMC:SetSweep " + start.ToString("F3", CultureInfo.InvariantCulture) + "," + step.ToString("F3", CultureInfo.InvariantCulture) + ","
+                + stop.ToString("F3", CultureInfo.InvariantCulture) + "," + delay.ToString("F0", CultureInfo.InvariantCulture) + "," + level.ToString("F1", CultureInfo.InvariantCulture) + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string GetSweepUSB(SerialPort usbPort)
+        {
+            string devStr = Global1.sendOrderUSB(usbPort, "EMC:GetSweep?;");
+            return devStr.Trim('\0');
+        }
+        public static string SetSweepStatusUSB(SerialPort usbPort, bool status)
+        {
+            string sendStr = "EMC:SetSweepStatus " + (status ? "1" : "0") + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string GetSweepStatusUSB(SerialPort usbPort)
+        {
+            string devStr = Global1.sendOrderUSB(usbPort, "EMC:GetSweepStatus?;");
+            return devStr.Trim('\0');
+        }
+        /// <summary>
+        /// Sets hop number num (1 to 32, F0) to frequency in GHz (F3), level in dBm (F1) and delay (F0).
+        /// </summary>
+        public static string SetHopUSB(SerialPort usbPort, decimal num, decimal frequency, decimal level, decimal delay)
+        {
+            string sendStr = "EMC:SetHop " + num.ToString("F0", CultureInfo.InvariantCulture) + "," + frequency.ToString("F3", CultureInfo.InvariantCulture) + ","
+                + level.ToString("F1", CultureInfo.InvariantCulture) + "," + delay.ToString("F0", CultureInfo.InvariantCulture) + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string GetHopUSB(SerialPort usbPort, decimal num)
+        {
+            string sendStr = "EMC:GetHop? " + num.ToString("F0", CultureInfo.InvariantCulture) + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr.Trim('\0');
+        }
+        public static string SetHopStatus(SerialPort usbPort, bool status)
+        {
+            string sendStr = "EMC:SetHopStatus " + (status ? "1" : "0") + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string GetHopStatus(SerialPort usbPort)
+        {
+            string devStr = Global1.sendOrderUSB(usbPort, "EMC:GetHopStatus?;");
+            return devStr.Trim('\0');
+        }
+        /// <summary>
+        /// Reads the signal level range as "low,high" in dBm.
+        /// </summary>
+        public static string GetLevelRange(SerialPort usbPort)
+        {
+            string devStr = Global1.sendOrderUSB(usbPort, "EMC:GetLevelRange?;");
+            return devStr.Trim('\0');
+        }
+        public static string SetSigLevelUSB(SerialPort usbPort, decimal level)
+        {
+            string sendStr = "EMC:SetSigLevel " + level.ToString("F1", CultureInfo.InvariantCulture) + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string SetSigModeUSB(SerialPort usbPort, bool mode)
+        {
+            string sendStr = "EMC:SetSigMode " + (mode ? "1" : "0") + ";";
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
+            return devStr;
+        }
+        public static string GetSigModeUSB(SerialPort usbPort)
+        {
+            string devStr = Global1.sendOrderUSB(usbPort, "EMC:GetSigMode?;");
+            return devStr.Trim('\0');
         }
     }
 }

@@ -258,7 +258,7 @@ namespace TestDll.controlInterface
                         break;
                     case 12:
                         decimal level = 0;
-                        bool alc_status = emcBenchtopAmplifier.getAlcStatusUSB(usbPort,ref level);
+                        bool alc_status = emcBenchtopAmplifier.getAlcStatusUSB(usbPort,out level);
                         // Math.Round on a decimal rounds half to even. For example, a level of
                         // 12.25 shows as 12.2 and 12.35 shows as 12.4.
                         if (!emcBenchtopAmplifier.getErrorOccur()) tbRecStr.Text = (alc_status ? "Open":"Closed") + "," + Math.Round(level,1).ToString();
@@ -295,7 +295,7 @@ namespace TestDll.controlInterface
                     case 19:
                         decimal gValue = 0;
                         decimal out_thb = 0;
-                        bool AGCstatus = emcBenchtopAmplifier.GetAGCUSB(usbPort, ref gValue, ref out_thb);
+                        bool AGCstatus = emcBenchtopAmplifier.GetAGCUSB(usbPort, out gValue, out out_thb);
                         // Output has the form status,gain,threshold with one decimal each. For
                         // example, true, 10 and -5 give "1,10.0,-5.0".
                         if (!emcBenchtopAmplifier.getErrorOccur()) tbRecStr.Text = (AGCstatus ? "1" : "0") + "," + gValue.ToString("F1") + "," + out_thb.ToString("F1");
@@ -421,7 +421,7 @@ namespace TestDll.controlInterface
                         break;
                     case 12:
                         decimal level = 0;
-                        bool alc_status = emcBenchtopAmplifier.getAlcStatusTCP(tcpConnect, ref level);
+                        bool alc_status = emcBenchtopAmplifier.getAlcStatusTCP(tcpConnect, out level);
                         if (!emcBenchtopAmplifier.getErrorOccur()) tbRecStr.Text = (alc_status ? "Open" : "Closed") + "," + Math.Round(level,1).ToString();
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
@@ -453,7 +453,7 @@ namespace TestDll.controlInterface
                     case 19:
                         decimal gValue = 0;
                         decimal out_thb = 0;
-                        bool AGCstatus = emcBenchtopAmplifier.GetAGCTCP(tcpConnect, ref gValue, ref out_thb);
+                        bool AGCstatus = emcBenchtopAmplifier.GetAGCTCP(tcpConnect, out gValue, out out_thb);
                         if (!emcBenchtopAmplifier.getErrorOccur()) tbRecStr.Text = (AGCstatus ? "1" : "0") + "," + gValue.ToString("F1") + "," + out_thb.ToString("F1");
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
