@@ -59,6 +59,8 @@ namespace usbLan
             usbPort.StopBits = StopBits.One;
             usbPort.DataBits = 8;
             usbPort.Parity = Parity.None;
+            // Mono's Read of 0 bytes waits for data up to ReadTimeout; Global1.sendOrderUSB polls with it.
+            usbPort.ReadTimeout = 60;
             // Open throws if the port name does not exist or the port is already in use. The
             // caller owns the returned port and closes it with closeConnectUSB.
             usbPort.Open();
