@@ -182,9 +182,8 @@ namespace TestDll.controlInterface
 
             if (rbUSB.Checked)
             {
-                // This passes the list position, not the rate: index 0 is 9600 and index 1 is
-                // 115200, as in the designer list.
-                tbRecStr.Text = commonModule.setBaudrateUSB(usbPort, cbbNewBaudrate.SelectedIndex);
+                // This passes the rate that the box shows, 9600 or 115200 from the designer list.
+                tbRecStr.Text = commonModule.setBaudrateUSB(usbPort, Convert.ToInt32(cbbNewBaudrate.Text));
             }
             else
             {
