@@ -3,7 +3,8 @@
  * modem lines, and Mono's SerialPort.Open fails setting DTR and RTS on it ("Inappropriate ioctl
  * for device"), where the device's USB serial port accepts them. Preloaded into mono
  * (LD_PRELOAD, see README), this lets those modem-line requests succeed on a pseudo-terminal;
- * every other ioctl goes through unchanged. stubs/start-standin.sh builds it.
+ * every other ioctl goes through unchanged. The stand-in's build makes
+ * stubs/bin/ptyModemLines.so of it.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>

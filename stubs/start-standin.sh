@@ -6,7 +6,6 @@
 PORT=${1:-5100}
 LINK=${2:-/dev/ttyUSB0}
 cd "$(dirname "$0")/.."
-mkdir -p stubs/bin && gcc -shared -fPIC -o stubs/bin/ptyModemLines.so stubs/ptyModemLines.c -ldl || exit 1
 # socat ends when the serial side is closed, so the link is made again for the next open.
 ( while true; do socat pty,link="$LINK",raw,echo=0,waitslave tcp:127.0.0.1:"$PORT"; sleep 0.2; done ) &
 LOOP=$!
