@@ -6,8 +6,14 @@
 PORT=${1:-5100}
 LINK=${2:-/dev/ttyUSB0}
 cd "$(dirname "$0")/.."
+mono stubs/AmplifierStandIn/bin/Debug/net48/AmplifierStandIn.exe "$PORT" <&0 &
+STANDIN=$!
 # socat ends when the serial side is closed, so the link is made again for the next open.
-( while true; do socat pty,link="$LINK",raw,echo=0,waitslave tcp:127.0.0.1:"$PORT"; sleep 0.2; done ) &
+while kill -0 $STANDIN 2>/dev/null; do
+    socat pty,link="$LINK",raw,echo=0,waitslave tcp:127.0.0.1:"$PORT"
+    sleep 0.2
+done &
 LOOP=$!
-trap 'pkill -P $LOOP; kill $LOOP' EXIT
-mono stubs/AmplifierStandIn/bin/Debug/net48/AmplifierStandIn.exe "$PORT"
+trap 'kill $STANDIN 2>/dev/null; pkill -P $LOOP' EXIT
+trap 'exit 1' INT TERM
+wait $STANDIN
