@@ -1,5 +1,9 @@
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using usbLan;
 using Xunit;
 
@@ -33,6 +37,37 @@ public class CommonModuleTests : System.IDisposable
         Assert.Equal("02:00:00:00:00:01", commonModule.getMAC_TCP(link));
         commonModule.closeConnectTCP(link);
         Assert.False(link.Connected);
+    }
+
+    [Fact]
+    public void TcpConnectToAClosedPortFails()
+    {
+        Assert.ThrowsAny<SocketException>(() => commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", StandIn.ClosedPort()));
+    }
+
+    [Fact]
+    public void UsbReadKeepsAReplySentInBursts()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        string link = device.SerialPortName + "b";
+        var socat = StandIn.LinkSerial(link, ((IPEndPoint)listener.LocalEndpoint).Port);
+        NetworkStream amplifier = listener.AcceptTcpClient().GetStream();
+        var port = commonModule.openConnectUSB(link, 115200);
+        Task.Run(() =>
+        {
+            amplifier.Read(new byte[64], 0, 64);
+            foreach (string burst in new[] { "AMP", "-ST", "AND", "IN,", "SN0", "001", ",FW", "1.0" })
+            {
+                amplifier.Write(Encoding.ASCII.GetBytes(burst), 0, burst.Length);
+                Thread.Sleep(25);
+            }
+        });
+        Assert.Equal("AMP-STANDIN,SN0001,FW1.0", commonModule.getProductInformationUSB(port).TrimEnd('\0'));
+        commonModule.closeConnectUSB(port);
+        socat.Kill();
+        File.Delete(link);
+        listener.Stop();
     }
 
     [Fact]

@@ -74,11 +74,11 @@ public class FormTests : IDisposable
         Click("btConnectDevice_Click");
     }
 
-    void ConnectEthernet()
+    void ConnectEthernet(int port)
     {
         Click("rbLan_Click");
         Control<TextBox>("tbDeviceIP").Text = "127.0.0.1";
-        Control<NumericUpDown>("nudDevicePort").Value = device.Port;
+        Control<NumericUpDown>("nudDevicePort").Value = port;
         Click("btConnectDevice_Click");
     }
 
@@ -114,7 +114,10 @@ public class FormTests : IDisposable
     {
         OnForm(() =>
         {
-            ConnectEthernet();
+            ConnectEthernet(StandIn.ClosedPort());
+            Assert.Equal("Connect failure!", popup);
+            Assert.Equal("Connect Device", Control<Button>("btConnect").Text);
+            ConnectEthernet(device.Port);
             Assert.Equal("AMP-STANDIN,SN0001,FW1.0", Control<TextBox>("tbDeviceInfos").Text);
             Assert.Equal("02:00:00:00:00:01", Excute(1));
             Assert.Equal("OK", Excute(5, 46m));

@@ -51,10 +51,24 @@ sealed class StandIn : IDisposable
 
     public Socket OpenTcp() { return commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", Port); }
 
-    public void LinkSerial()
+    // A loopback port that nothing listens on.
+    public static int ClosedPort()
     {
-        socat = Start("socat", "pty,link=" + SerialPortName + ",raw,echo=0 tcp:127.0.0.1:" + Port);
-        for (int i = 0; i < 100 && !File.Exists(SerialPortName); i++) Thread.Sleep(50);
+        var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    public void LinkSerial() { socat = LinkSerial(SerialPortName, Port); }
+
+    // A pseudo-terminal at link whose other side is a TCP connection to port.
+    public static Process LinkSerial(string link, int port)
+    {
+        Process linked = Start("socat", "pty,link=" + link + ",raw,echo=0 tcp:127.0.0.1:" + port);
+        for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
+        return linked;
     }
 
     public SerialPort OpenUsb()

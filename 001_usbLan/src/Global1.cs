@@ -33,9 +33,10 @@ namespace usbLan
                 //Í¬²½½ÓÊÕ»ØÓ¦
                 for (int i = 0; i < 150; i++)
                 {
-                    // timeoutcount is not reset when data arrives, so the sixth empty poll overall
-                    // ends the read.
+                    // Arriving data resets timeoutcount, so six empty polls in a row end the read.
+                    // The buffer grows to hold a reply longer than 512 bytes.
                     int bytecount = usbPort.BytesToRead;
+                    if (PrevCount + bytecount > Buffer.Length) Array.Resize(ref Buffer, PrevCount + bytecount);
                     usbPort.Read(Buffer, PrevCount, bytecount);
                     if (bytecount == 0)
                     {
@@ -45,9 +46,12 @@ namespace usbLan
                             break;
                     }
                     else
+                    {
                         PrevCount += bytecount;
+                        timeoutcount = 0;
+                    }
                 }
-                // The whole 512-byte buffer is decoded, so the text keeps the NUL characters of
+                // The whole buffer is decoded, so the text keeps the NUL characters of
                 // its unused tail; some callers trim '\0' for that reason.
                 devStr = Encoding.UTF8.GetString(Buffer).TrimEnd('\n');
             }

@@ -188,9 +188,20 @@ namespace usbLan
             tcpConnect.Bind(clientSite);
             IAsyncResult result = tcpConnect.BeginConnect(productIP, productPort, null, null);
             var Connect_Timeout = 2000;// ³¬Ê±2S
-            // Waits at most 2000 ms for the connection to complete, then returns the socket
-            // whether or not it did. The caller closes it with closeConnectTCP.
-            result.AsyncWaitHandle.WaitOne(Connect_Timeout, true);
+            // Waits at most 2000 ms for the connection to complete. A timeout or a refused
+            // connection closes the socket and throws; the caller closes a connected socket with
+            // closeConnectTCP.
+            try
+            {
+                if (!result.AsyncWaitHandle.WaitOne(Connect_Timeout, true))
+                    throw new SocketException((int)SocketError.TimedOut);
+                tcpConnect.EndConnect(result);
+            }
+            catch
+            {
+                tcpConnect.Close();
+                throw;
+            }
             return tcpConnect;
         }
         /// <summary>

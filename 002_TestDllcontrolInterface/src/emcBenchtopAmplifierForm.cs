@@ -130,10 +130,10 @@ namespace TestDll.controlInterface
                     }
                     catch
                     {
-                        // If openConnectTCP threw, tcpConnect still holds its value from before
-                        // this attempt.
+                        // If openConnectTCP threw, it closed its own socket and tcpConnect still
+                        // holds its value from before this attempt, null before the first one.
                         tbDeviceInfos.Text = "";
-                        commonModule.closeConnectTCP(tcpConnect);
+                        if (tcpConnect != null) commonModule.closeConnectTCP(tcpConnect);
                         MessageBox.Show("Connect failure!");
                     }
                 }
