@@ -105,7 +105,9 @@ public class FormTests : IDisposable
             Assert.Equal("Incorrect parameter format", popup);
             Click("btReset_Click");
             Assert.Equal("1.000", Excute(8));
+            Assert.False(Control<RadioButton>("rbLan").CanSelect);
             Click("btConnectDevice_Click");
+            Assert.True(Control<RadioButton>("rbLan").CanSelect);
         });
     }
 

@@ -21,7 +21,7 @@ public class UsbSignalTests : System.IDisposable
     {
         Assert.Equal("OK", emcBenchtopAmplifier.SetSweepUSB(port, 1.5m, 0.1m, 2.5m, 50m, -5m).TrimEnd('\0'));
         Assert.Equal("1.500,0.100,2.500,50,-5.0", emcBenchtopAmplifier.GetSweepUSB(port));
-        Assert.Equal("E5", emcBenchtopAmplifier.SetSweepUSB(port, 1.5m, 0.1m, 2.5m, 50m, 5m).TrimEnd('\0'));
+        Assert.Equal("E5", emcBenchtopAmplifier.SetSweepUSB(port, 1.5m, 0.1m, 2.5m, 50m, 5m));
         Assert.Equal("OK", emcBenchtopAmplifier.SetSweepStatusUSB(port, true).TrimEnd('\0'));
         Assert.Equal("1", emcBenchtopAmplifier.GetSweepStatusUSB(port));
     }

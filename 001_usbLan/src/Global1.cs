@@ -51,13 +51,12 @@ namespace usbLan
                         timeoutcount = 0;
                     }
                 }
-                // The whole buffer is decoded, so the text keeps the NUL characters of
-                // its unused tail; some callers trim '\0' for that reason.
-                devStr = Encoding.UTF8.GetString(Buffer).TrimEnd('\n');
+                // Only the bytes read are decoded, so no NUL padding follows the reply.
+                devStr = Encoding.UTF8.GetString(Buffer, 0, PrevCount).TrimEnd('\n');
             }
             catch
             {
-                devStr = Encoding.UTF8.GetString(Buffer).TrimEnd('\n');
+                devStr = Encoding.UTF8.GetString(Buffer, 0, PrevCount).TrimEnd('\n');
             }
             return devStr;
         }

@@ -99,10 +99,12 @@ namespace TestDll.controlInterface
                     btConnect.Text = "Close Connect";
                     btConnect.ForeColor = Color.Red;
                     btConnect.BackColor = Color.LimeGreen;
+                    gbInterface.Enabled = false;
                 }
                 else
                 {
                     commonModule.closeConnectUSB(usbPort);
+                    gbInterface.Enabled = true;
 
                     btConnect.Text = "Connect Device";
                     btConnect.ForeColor = Color.Blue;
@@ -127,6 +129,7 @@ namespace TestDll.controlInterface
                         btConnect.Text = "Close Connect";
                         btConnect.ForeColor = Color.Red;
                         btConnect.BackColor = Color.LimeGreen;
+                        gbInterface.Enabled = false;
                     }
                     catch
                     {
@@ -142,6 +145,7 @@ namespace TestDll.controlInterface
                     try
                     {
                         commonModule.closeConnectTCP(tcpConnect);
+                        gbInterface.Enabled = true;
 
                         btConnect.Text = "Connect Device";
                         btConnect.ForeColor = Color.Blue;
@@ -159,8 +163,8 @@ namespace TestDll.controlInterface
         #endregion     
 
         /// <summary>
-        /// The radio button picks the target, not the connection actually open. Switching interface
-        /// without reconnecting sends the reset through a port that was never opened.
+        /// The radio button picks the target. The radios are locked while a connection is open,
+        /// so the reset goes through the open link; with none open it has no port to go through.
         /// </summary>
         private void btReset_Click(object sender, EventArgs e)
         {
@@ -333,9 +337,9 @@ namespace TestDll.controlInterface
                         tbRecStr.Text = SetHopUSB;
                         break;
                     case 25:
-                        // Only the text before the '.' is used as the hop number. nudValue shows
-                        // three decimals, so "5.258" selects hop 5.
-                        string GetHopUSB = emcBenchtopAmplifier.GetHopUSB(usbPort, decimal.Parse(nudValue.Text.Split('.')[0]));
+                        // Only the text before the decimal separator is used as the hop number.
+                        // nudValue shows three decimals, so "5.258" selects hop 5.
+                        string GetHopUSB = emcBenchtopAmplifier.GetHopUSB(usbPort, decimal.Parse(nudValue.Text.Split('.', ',')[0]));
                         tbRecStr.Text = GetHopUSB;
                         break;
                     case 26:
@@ -504,9 +508,9 @@ namespace TestDll.controlInterface
             // caller.
             usbPort.ReadTimeout = 500;
             byte[] bytes = new byte[512];
-            usbPort.Read(bytes, 0, bytes.Length);
+            int count = usbPort.Read(bytes, 0, bytes.Length);
 
-            string recStr = System.Text.Encoding.UTF8.GetString(bytes).TrimEnd(new char[] { '\n' });
+            string recStr = System.Text.Encoding.UTF8.GetString(bytes, 0, count).TrimEnd(new char[] { '\n' });
             return recStr;
 
         }
