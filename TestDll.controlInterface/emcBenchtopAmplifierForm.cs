@@ -252,7 +252,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 10:
-                        tbRecStr.Text = emcBenchtopAmplifier.getInputPowerUSB(usbPort).ToString();
+                        tbRecStr.Text = emcBenchtopAmplifier.getInputPowerUSB(usbPort);
                         break;
                     case 11:
                         decimal outpower = emcBenchtopAmplifier.getOutputPowerUSB(usbPort);
@@ -268,7 +268,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 13:
-                        tbRecStr.Text = emcBenchtopAmplifier.getOutputVswrUSB(usbPort).ToString();
+                        tbRecStr.Text = emcBenchtopAmplifier.getOutputVswrUSB(usbPort);
                         break;
                     case 14:
                         decimal temperature = emcBenchtopAmplifier.getTemperatureUSB(usbPort);
@@ -288,8 +288,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 17:
-                        string Alarm = emcBenchtopAmplifier.getAlarmUSB(usbPort);
-                        tbRecStr.Text = Alarm;
+                        tbRecStr.Text = emcBenchtopAmplifier.getAlarmUSB(usbPort);
                         break;
                     case 18:
                         tbRecStr.Text = emcBenchtopAmplifier.SetAGCUSB(usbPort, cbStatus.Checked, nudValue.Value);
@@ -309,63 +308,51 @@ namespace TestDll.controlInterface
                     // stop, delay, level.
                     case 20:
                         //SetSweepUSB
-                        string SetSweepUSB = emcBenchtopAmplifier.SetSweepUSB(usbPort, decimal.Parse(txt_sweepStartFreq.Text),
+                        tbRecStr.Text = emcBenchtopAmplifier.SetSweepUSB(usbPort, decimal.Parse(txt_sweepStartFreq.Text),
                             decimal.Parse(txt_sweepStepFreq.Text), decimal.Parse(txt_sweepStopFreq.Text)
                             , decimal.Parse(txt_sweepDelay.Text), decimal.Parse(txt_sweepLevel.Text));
-                        tbRecStr.Text = SetSweepUSB;
                         break;
                     case 21:
                         //GetSweepUSB
-                        string GetSweepUSB = emcBenchtopAmplifier.GetSweepUSB(usbPort);
-                        tbRecStr.Text = GetSweepUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetSweepUSB(usbPort);
                         break;
                     case 22:
                         //SetSweepStatusUSB
-                        string SetSweepStatusUSB = emcBenchtopAmplifier.SetSweepStatusUSB(usbPort, cbStatus.Checked);
-                        tbRecStr.Text = SetSweepStatusUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.SetSweepStatusUSB(usbPort, cbStatus.Checked);
                         break;
                     case 23:
                         //GetSweepStatusUSB
-                        string GetSweepStatusUSB = emcBenchtopAmplifier.GetSweepStatusUSB(usbPort);
-                        tbRecStr.Text = GetSweepStatusUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetSweepStatusUSB(usbPort);
                         break;
                     case 24:
                         // Hop arguments go in the order number, frequency, level, delay. Each box
                         // is parsed the same way as the sweep fields.
-                        string SetHopUSB = emcBenchtopAmplifier.SetHopUSB(usbPort, decimal.Parse(txt_hopnum.Text),
+                        tbRecStr.Text = emcBenchtopAmplifier.SetHopUSB(usbPort, decimal.Parse(txt_hopnum.Text),
                             decimal.Parse(txt_hopfreq.Text), decimal.Parse(txt_hoplevel.Text), decimal.Parse(txt_hopdelay.Text));
-                        tbRecStr.Text = SetHopUSB;
                         break;
                     case 25:
                         // Only the text before the decimal separator is used as the hop number.
                         // nudValue shows three decimals, so "5.258" selects hop 5.
-                        string GetHopUSB = emcBenchtopAmplifier.GetHopUSB(usbPort, decimal.Parse(nudValue.Text.Split('.', ',')[0]));
-                        tbRecStr.Text = GetHopUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetHopUSB(usbPort, decimal.Parse(nudValue.Text.Split('.', ',')[0]));
                         break;
                     case 26:
-                        string SetHopStatus = emcBenchtopAmplifier.SetHopStatus(usbPort, cbStatus.Checked);
-                        tbRecStr.Text = SetHopStatus;
+                        tbRecStr.Text = emcBenchtopAmplifier.SetHopStatus(usbPort, cbStatus.Checked);
                         break;
                     case 27:
-                        string GetHopStatus = emcBenchtopAmplifier.GetHopStatus(usbPort);
-                        tbRecStr.Text = GetHopStatus;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetHopStatus(usbPort);
                         break;
                     case 28:
-                        string GetLevelRange = emcBenchtopAmplifier.GetLevelRange(usbPort);
-                        tbRecStr.Text = GetLevelRange;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetLevelRange(usbPort);
                         break;
                     case 29:
                         //SetSigLevelUSB
-                        string SetSigLevelUSB = emcBenchtopAmplifier.SetSigLevelUSB(usbPort, nudValue.Value);
-                        tbRecStr.Text = SetSigLevelUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.SetSigLevelUSB(usbPort, nudValue.Value);
                         break;
                     case 30:
-                        string SetSigModeUSB = emcBenchtopAmplifier.SetSigModeUSB(usbPort, cbStatus.Checked);
-                        tbRecStr.Text = SetSigModeUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.SetSigModeUSB(usbPort, cbStatus.Checked);
                         break;
                     case 31:
-                        string GetSigModeUSB = emcBenchtopAmplifier.GetSigModeUSB(usbPort);
-                        tbRecStr.Text = GetSigModeUSB;
+                        tbRecStr.Text = emcBenchtopAmplifier.GetSigModeUSB(usbPort);
                         break;
                     // Any index outside 0–31 only writes the index to the console.
                     default: Console.WriteLine(cbbType.SelectedIndex); break;
@@ -415,7 +402,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 10:
-                        tbRecStr.Text = emcBenchtopAmplifier.getInputPowerTCP(tcpConnect).ToString();
+                        tbRecStr.Text = emcBenchtopAmplifier.getInputPowerTCP(tcpConnect);
                         break;
                     case 11:
                         decimal outpower = emcBenchtopAmplifier.getOutputPowerTCP(tcpConnect);
@@ -429,7 +416,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 13:
-                        tbRecStr.Text = emcBenchtopAmplifier.getOutputVswrTCP(tcpConnect).ToString();
+                        tbRecStr.Text = emcBenchtopAmplifier.getOutputVswrTCP(tcpConnect);
                         break;
                     case 14:
                         decimal temperature = emcBenchtopAmplifier.getTemperatureTCP(tcpConnect);
@@ -447,8 +434,7 @@ namespace TestDll.controlInterface
                         else tbRecStr.Text = emcBenchtopAmplifier.getErrorCode();
                         break;
                     case 17:
-                        string alarm = emcBenchtopAmplifier.getAlarmTCP(tcpConnect);
-                        tbRecStr.Text = alarm;
+                        tbRecStr.Text = emcBenchtopAmplifier.getAlarmTCP(tcpConnect);
                         break;
                     case 18:
                         tbRecStr.Text = emcBenchtopAmplifier.SetAGCTCP(tcpConnect, cbStatus.Checked, nudValue.Value);
@@ -466,7 +452,7 @@ namespace TestDll.controlInterface
             // This is an exact, case-sensitive match against the five codes. A reply carrying any
             // extra character, such as a trailing carriage return, is not treated as an error
             // code.
-            if (e2Strings.Contains(tbRecStr.Text))
+            if (errorCodes.Contains(tbRecStr.Text))
             {
                 queryError(tbRecStr.Text);
                 return;
@@ -474,20 +460,20 @@ namespace TestDll.controlInterface
           
         }
 
-        private string[] e2Strings = new string[5] { "E1", "E2", "E3", "E4", "E5" };
+        private string[] errorCodes = new string[5] { "E1", "E2", "E3", "E4", "E5" };
         /// <summary>
         /// A description is shown only when the lookup returns non-null. An unknown code shows no
         /// message.
         /// </summary>
-        private void queryError(string e2Code)
+        private void queryError(string errorCode)
         {
-            if (e2Code == null)
+            if (errorCode == null)
             {
                 MessageBox.Show("Excute error!");
                 return;
             }
 
-            string errorDes = commonModule.queryErrorDescription(e2Code);
+            string errorDes = commonModule.queryErrorDescription(errorCode);
             if (errorDes != null)
             {
                 MessageBox.Show(errorDes);

@@ -77,8 +77,6 @@ namespace usbLan
             }
             //½ÓÊÕ»ØÓ¦
             tcpConnect.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 100);
-            int Nowcount = 0;
-            int Prevcount = 0;
             int loopcount = 0;
             //Í¬²½µÈ´ý»ØÓ¦
             for (int i = 0; i < 100; i++)
@@ -98,7 +96,7 @@ namespace usbLan
                 byte[] Buffer = new byte[1024];
                 try
                 {
-                    Nowcount = tcpConnect.Receive(Buffer);
+                    tcpConnect.Receive(Buffer);
                     devStr += Encoding.UTF8.GetString(Buffer).TrimEnd('\0');
                     loopcount = 0;
                 }

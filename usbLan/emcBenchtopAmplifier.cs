@@ -172,7 +172,7 @@ namespace usbLan
         {
             string sendStr = "EMC:SetAlcStatus " + (status ? "1" : "0") + ";";
             // Same 1 or 0 flag text as the USB form.
-            string devStr = Global1.sendOrderTCP(tcpConnect, sendStr); ;
+            string devStr = Global1.sendOrderTCP(tcpConnect, sendStr);
             return devStr;
         }
         /// <summary>
@@ -183,7 +183,7 @@ namespace usbLan
         public static bool getOutputStatusUSB(SerialPort usbPort)
         {
             string sendStr = "EMC:GetOutputStatus?;";
-            string devStr = Global1.sendOrderUSB(usbPort, sendStr); ;
+            string devStr = Global1.sendOrderUSB(usbPort, sendStr);
             if (errorReply(devStr)) return false;
             // The NUL tail of the serial buffer is trimmed before parsing. Only a reply that
             // parses to 1 gives true, so 0 or any other number gives false, and non-numeric text
