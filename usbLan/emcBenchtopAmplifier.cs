@@ -45,8 +45,7 @@ namespace usbLan
         public static string setOutputStatusUSB(SerialPort usbPort, bool status)
         {
             // The flag is sent as the digit 1 or 0, so true sends "EMC:SetOutputStatus 1;". The
-            // reply comes back as text, still carrying the serial buffer's NUL tail, and is not
-            // checked here.
+            // reply comes back as text and is not checked here.
             string sendStr = "EMC:SetOutputStatus " + (status ? "1" : "0") + ";";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
             return devStr;
@@ -185,7 +184,7 @@ namespace usbLan
             string sendStr = "EMC:GetOutputStatus?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
             if (errorReply(devStr)) return false;
-            // The NUL tail of the serial buffer is trimmed before parsing. Only a reply that
+            // Any trailing NUL is trimmed before parsing. Only a reply that
             // parses to 1 gives true, so 0 or any other number gives false, and non-numeric text
             // throws FormatException.
             bool status = Convert.ToInt32(devStr.TrimEnd('\0')) == 1;
@@ -271,8 +270,7 @@ namespace usbLan
         /// <returns></returns>
         public static string getInputPowerUSB(SerialPort usbPort)
         {
-            // Returned as the raw reply string, unparsed and still carrying the serial buffer's
-            // NUL tail, so the caller does any conversion and trimming.
+            // Returned as the raw reply string, unparsed, so the caller does any conversion.
             string sendStr = "EMC:GetInPower?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
             return devStr;
@@ -365,8 +363,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetOutVSWR?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
-            // The standing-wave reading is returned as raw text with the serial NUL tail still
-            // attached; the caller parses it.
+            // The standing-wave reading is returned as raw text; the caller parses it.
             return devStr;
         }
         /// <summary>
@@ -417,7 +414,7 @@ namespace usbLan
         public static decimal[] getFrequencyRangeUSB(SerialPort usbPort)
         {
             string sendStr = "EMC:GetFreqRange?;";
-            // The NUL tail is trimmed first, then the text is split on '-'. "80.000-1000.000"
+            // Any trailing NUL is trimmed first, then the text is split on '-'. "80.000-1000.000"
             // gives {80.000m, 1000.000m}, with the first number in element 0. A reply with no '-'
             // throws IndexOutOfRangeException.
             string devStr = Global1.sendOrderUSB(usbPort, sendStr).TrimEnd('\0');
@@ -490,8 +487,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetAlarm?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
-            // Trims NUL from both ends, removing the serial buffer's padding, and returns the
-            // alarm text unparsed.
+            // Trims NUL from both ends and returns the alarm text unparsed.
             devStr = devStr.Trim('\0'); //È¥³ýÂÛÓï
             return devStr;
         }
@@ -593,7 +589,7 @@ namespace usbLan
         {
             string sendStr = "EMC:GetPowerSupply?;";
             string devStr = Global1.sendOrderUSB(usbPort, sendStr);
-            // The NUL tail is trimmed before parsing; only 1 gives true.
+            // Any trailing NUL is trimmed before parsing; only 1 gives true.
             bool status = Convert.ToInt32(devStr.TrimEnd('\0')) == 1;
             return status;
         }
